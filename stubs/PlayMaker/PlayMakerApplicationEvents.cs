@@ -1,0 +1,6 @@
+// Stand-in for the game's PlayMaker: counts the focus events that it passes on to its state machines.
+public class PlayMakerApplicationEvents
+{
+    public int focusEvents { get; private set; }
+    public void OnApplicationFocus() => focusEvents++;
+}
