@@ -1,7 +1,6 @@
 using System.Reflection;
 using DravaRia;
 using UnityEngine;
-using UnityEngine.EventSystems;
 using Xunit;
 
 public class PluginTests
@@ -22,8 +21,8 @@ public class PluginTests
     [Fact]
     public void ButtonsStayClickable()
     {
-        var eventSystem = new EventSystem();
-        eventSystem.OnApplicationFocus(false);
+        var eventSystem = new GameWindow();
+        eventSystem.LoseFocus();
         Assert.True(eventSystem.isFocused);
     }
 }

@@ -36,7 +36,7 @@ namespace DravaRia
                 var t = Type.GetType("UnityEngine.EventSystems.EventSystem, UnityEngine.UI");
                 if (t != null)
                 {
-                    var m = t.GetMethod("OnApplicationFocus", new Type[] { typeof(bool) });
+                    var m = t.GetMethod("OnApplicationFocus", BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new Type[] { typeof(bool) }, null);
                     if (m != null)
                     {
                         harmony.Patch(m, prefix: new HarmonyMethod(typeof(Plugin), nameof(ForceFocusPrefix)));

@@ -1,4 +1,4 @@
-// Stand-in for the host, BepInEx and Unity: only the members that Plugin.cs calls.
+// Stand-in for the host, BepInEx and Unity.
 using System;
 
 namespace BepInEx

@@ -1,4 +1,4 @@
-// Stand-in for the game's PlayMaker: counts the focus events that it passes on to its state machines.
+// Stand-in for the game's PlayMaker: counts the focus events that it passes on.
 public class PlayMakerApplicationEvents
 {
     public int focusEvents { get; private set; }

@@ -4,6 +4,6 @@ namespace UnityEngine.EventSystems
     public class EventSystem
     {
         public bool isFocused { get; private set; }
-        public void OnApplicationFocus(bool hasFocus) => isFocused = hasFocus;
+        protected void OnApplicationFocus(bool hasFocus) => isFocused = hasFocus;
     }
 }
