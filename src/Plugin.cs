@@ -13,7 +13,7 @@ namespace DravaRia
         {
             Application.runInBackground = true;
             var harmony = new Harmony("com.solbetor.backgroundrun");
-            
+
             // 补丁1：跳过 PlayMakerApplicationEvents.OnApplicationFocus
             try
             {
